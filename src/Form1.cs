@@ -861,7 +861,7 @@ namespace World_Cup
 			return matches;
 		}
 
-		private bool checkKey(uint userKey)
+		internal static bool checkKey(uint userKey)
 		{
 			Volume.GetVol volSerial = new Volume.GetVol();
 			uint volTemp;
@@ -1103,6 +1103,31 @@ namespace World_Cup
 		private void tmrSound_Tick(object sender, System.EventArgs e)
 		{
 			playsound.Sound.Play("hallelujah.wav", (playsound.PlaySoundFlags.SND_ASYNC | playsound.PlaySoundFlags.SND_FILENAME));
+		}
+
+		/// <summary>
+		/// Starts the alert once: the popup names the ticked matches that have tickets, the sound
+		/// plays at once and then every 10 seconds, and the tray icon flashes until resetTimers.
+		/// </summary>
+		private void tmrTrigger_Tick(object sender, System.EventArgs e)
+		{
+			tmrTrigger.Enabled = false;
+			if (alertActive == false)
+			{
+				string names = "";
+				foreach (string alert in matchList.GetAlertList())
+				{
+					if (matchList.TicketAvailable(int.Parse(alert)))
+					{
+						names += matchList.GetMatchList()[int.Parse(alert)].ToString() + "\r\n";
+					}
+				}
+				alertActive = true;
+				taskbarNotifier.Show("Tickets available!", names);
+				tmrSound_Tick(sender, e);
+				tmrSound.Enabled = true;
+				tmrIcon.Enabled = true;
+			}
 		}
 
 		private void storeAlerts()
