@@ -13,7 +13,7 @@ namespace World_Cup
 		public About()
 		{
 			InitializeComponent();
-			lblVersion.Text = "Version " + Application.ProductVersion;
+			lblVersion.Text = "Version " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
 		}
 
 		private void InitializeComponent()

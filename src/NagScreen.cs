@@ -94,6 +94,7 @@ namespace World_Cup
 			this.TopMost = true;
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.NagScreen_FormClosing);
 			this.Load += new System.EventHandler(this.NagScreen_Load);
+			this.VisibleChanged += new System.EventHandler(this.NagScreen_VisibleChanged);
 			this.ResumeLayout(false);
 		}
 
@@ -108,6 +109,19 @@ namespace World_Cup
 		private void NagScreen_Load(object sender, System.EventArgs e)
 		{
 			ResetCounter();
+		}
+
+		/// <summary>
+		/// Mono drops a window's top-most state when it is hidden, so it is set again each time the
+		/// nag is shown, to keep it over the disabled main window.
+		/// </summary>
+		private void NagScreen_VisibleChanged(object sender, System.EventArgs e)
+		{
+			if (Visible)
+			{
+				TopMost = false;
+				TopMost = true;
+			}
 		}
 
 		private void tmrCount_Tick(object sender, System.EventArgs e)

@@ -24,7 +24,7 @@ namespace CustomUIControls
 			lblTitle.Font = new Font(Font, FontStyle.Bold);
 			lblTitle.SetBounds(8, 8, 200, 16);
 			lblText.SetBounds(8, 32, 224, 80);
-			btnClose.SetBounds(214, 4, 22, 20);
+			btnClose.SetBounds(208, 4, 28, 24);
 			btnClose.Text = "X";
 			btnClose.Click += new EventHandler(btnClose_Click);
 			Controls.AddRange(new Control[] { lblTitle, lblText, btnClose });
