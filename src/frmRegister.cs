@@ -110,7 +110,7 @@ namespace World_Cup
 		{
 			programSettings settings = new programSettings();
 			settings.RegisteredTo = txtName.Text;
-			settings.RegistrationKey = txtKey.Text.Trim();
+			settings.RegistrationKey = txtKey.Text;
 			settings.SaveSettings();
 			btnCancel_Click(sender, e);
 		}
