@@ -1117,9 +1117,10 @@ namespace World_Cup
 				string names = "";
 				foreach (string alert in matchList.GetAlertList())
 				{
-					if (matchList.TicketAvailable(int.Parse(alert)))
+					int index = int.Parse(alert);
+					if (matchList.TicketAvailable(index))
 					{
-						names += matchList.GetMatchList()[int.Parse(alert)].ToString() + "\r\n";
+						names += matchList.GetMatchList()[index].ToString() + "\r\n";
 					}
 				}
 				alertActive = true;

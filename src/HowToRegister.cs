@@ -16,7 +16,6 @@ namespace World_Cup
 		public HowToRegister()
 		{
 			InitializeComponent();
-			lblSerial.Text = "Volume serial number: " + new GetVol().GetVolumeSerial("C").ToString();
 		}
 
 		private void InitializeComponent()
@@ -68,7 +67,13 @@ namespace World_Cup
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "How To Register";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HowToRegister_FormClosing);
+			this.Load += new System.EventHandler(this.HowToRegister_Load);
 			this.ResumeLayout(false);
+		}
+
+		private void HowToRegister_Load(object sender, System.EventArgs e)
+		{
+			lblSerial.Text = "Volume serial number: " + new GetVol().GetVolumeSerial("C").ToString();
 		}
 
 		private void btnClose_Click(object sender, System.EventArgs e)
