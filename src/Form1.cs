@@ -720,10 +720,9 @@ namespace World_Cup
 				sline = curPage.GetLine();
 				match = lst[i].ToString();
 
-				// The loop stops at the end-of-page marker the page reader returns. i can reach
-				// lst.Count once every match has been found, so match keeps the last name and no
-				// further index is read.
-				while (sline != "***EOF***" & i <= lst.Count)
+				// The loop stops at the end-of-page marker the page reader returns, or once every
+				// match has been found, so a later mention of the last name adds no entry.
+				while (sline != "***EOF***" & i < lst.Count)
 				{	
 					pos_full = sline.IndexOf(match);
 			
@@ -953,7 +952,7 @@ namespace World_Cup
 			tmrIcon.Enabled = false;
 			// The icon is rebuilt from the embedded resource so a flashing icon always ends on the
 			// normal image, and iconState goes back to match it.
-			iconMain.Icon = new Icon(assembly.GetManifestResourceStream("World_Cup.WorldCupIcon.ico"));
+			setTrayIcon("World_Cup.WorldCupIcon.ico");
 			iconState = 0;
 			taskbarNotifier.HideBox();
 			alertActive = false;
@@ -1152,14 +1151,27 @@ namespace World_Cup
 			// embedded icons.
 			if (iconState == 0)
 			{
-				iconMain.Icon = new Icon(assembly.GetManifestResourceStream("World_Cup.worldcup.ico"));
+				setTrayIcon("World_Cup.worldcup.ico");
 				iconState = 1;
 			}
 			else
 			{
-				iconMain.Icon = new Icon(assembly.GetManifestResourceStream("World_Cup.WorldCupIcon.ico"));
+				setTrayIcon("World_Cup.WorldCupIcon.ico");
 				iconState = 0;
 			}
+		}
+
+		/// <summary>
+		/// Shows an embedded icon in the tray and disposes the icon it replaces and the stream.
+		/// </summary>
+		private void setTrayIcon(string resourceName)
+		{
+			Icon previous = iconMain.Icon;
+			using (System.IO.Stream stream = assembly.GetManifestResourceStream(resourceName))
+			{
+				iconMain.Icon = new Icon(stream);
+			}
+			previous.Dispose();
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)
