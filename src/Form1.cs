@@ -27,7 +27,7 @@ namespace World_Cup
 		private int timeouts = 0;
 		private bool alertActive = false;
 		private System.Windows.Forms.ListView lvMatches;
-		private System.Windows.Forms.Timer timer1;
+		private System.Windows.Forms.Timer tmrUpdate;
 		private System.Windows.Forms.Button btnMonitor;
 		private System.Windows.Forms.Label lblMonitoring;
 		private System.Windows.Forms.Label lblAlertsSet;
@@ -62,7 +62,7 @@ namespace World_Cup
 		private System.Windows.Forms.Timer tmrTrigger;
 		public System.Windows.Forms.NotifyIcon iconMain;
 		private System.Windows.Forms.ContextMenu iconMenu;
-		private System.Windows.Forms.MenuItem menuItem1;
+		private System.Windows.Forms.MenuItem iconmenuExit;
 		private System.Windows.Forms.Timer tmrSound;
 
 		private System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
@@ -78,7 +78,7 @@ namespace World_Cup
 		private System.Windows.Forms.MenuItem iconmenuRegister;
 		private System.Windows.Forms.Button btnClearLog;
 		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.LinkLabel linkLabel1;
+		private System.Windows.Forms.LinkLabel lnkOpenWebsite;
 		private System.ComponentModel.IContainer components;
 
 		public Form1()
@@ -109,7 +109,7 @@ namespace World_Cup
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Form1));
 			this.lvMatches = new System.Windows.Forms.ListView();
-			this.timer1 = new System.Windows.Forms.Timer(this.components);
+			this.tmrUpdate = new System.Windows.Forms.Timer(this.components);
 			this.btnMonitor = new System.Windows.Forms.Button();
 			this.gpStatus = new System.Windows.Forms.GroupBox();
 			this.lblTimeouts = new System.Windows.Forms.Label();
@@ -145,13 +145,13 @@ namespace World_Cup
 			this.tmrTrigger = new System.Windows.Forms.Timer(this.components);
 			this.iconMain = new System.Windows.Forms.NotifyIcon(this.components);
 			this.iconMenu = new System.Windows.Forms.ContextMenu();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.iconmenuExit = new System.Windows.Forms.MenuItem();
 			this.iconmenuOptions = new System.Windows.Forms.MenuItem();
 			this.iconmenuRegister = new System.Windows.Forms.MenuItem();
 			this.tmrSound = new System.Windows.Forms.Timer(this.components);
 			this.tmrIcon = new System.Windows.Forms.Timer(this.components);
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+			this.lnkOpenWebsite = new System.Windows.Forms.LinkLabel();
 			this.gpStatus.SuspendLayout();
 			this.grpUpdateProgress.SuspendLayout();
 			this.grpLog.SuspendLayout();
@@ -170,10 +170,10 @@ namespace World_Cup
 			this.lvMatches.View = System.Windows.Forms.View.Details;
 			this.lvMatches.SelectedIndexChanged += new System.EventHandler(this.lvMatches_SelectedIndexChanged);
 			// 
-			// timer1
+			// tmrUpdate
 			// 
-			this.timer1.Interval = 500;
-			this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+			this.tmrUpdate.Interval = 500;
+			this.tmrUpdate.Tick += new System.EventHandler(this.tmrUpdate_Tick);
 			// 
 			// btnMonitor
 			// 
@@ -499,15 +499,15 @@ namespace World_Cup
 			// iconMenu
 			// 
 			this.iconMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					 this.menuItem1,
+																					 this.iconmenuExit,
 																					 this.iconmenuOptions,
 																					 this.iconmenuRegister});
 			// 
-			// menuItem1
+			// iconmenuExit
 			// 
-			this.menuItem1.Index = 0;
-			this.menuItem1.Text = "Exit";
-			this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+			this.iconmenuExit.Index = 0;
+			this.iconmenuExit.Text = "Exit";
+			this.iconmenuExit.Click += new System.EventHandler(this.iconmenuExit_Click);
 			// 
 			// iconmenuOptions
 			// 
@@ -544,18 +544,18 @@ namespace World_Cup
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "Control";
 			// 
-			// linkLabel1
+			// lnkOpenWebsite
 			// 
-			this.linkLabel1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.linkLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.linkLabel1.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-			this.linkLabel1.Location = new System.Drawing.Point(360, 504);
-			this.linkLabel1.Name = "linkLabel1";
-			this.linkLabel1.Size = new System.Drawing.Size(136, 16);
-			this.linkLabel1.TabIndex = 16;
-			this.linkLabel1.TabStop = true;
-			this.linkLabel1.Text = "Open www.melvevia.co.uk";
-			this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+			this.lnkOpenWebsite.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.lnkOpenWebsite.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lnkOpenWebsite.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
+			this.lnkOpenWebsite.Location = new System.Drawing.Point(360, 504);
+			this.lnkOpenWebsite.Name = "lnkOpenWebsite";
+			this.lnkOpenWebsite.Size = new System.Drawing.Size(136, 16);
+			this.lnkOpenWebsite.TabIndex = 16;
+			this.lnkOpenWebsite.TabStop = true;
+			this.lnkOpenWebsite.Text = "Open www.melvevia.co.uk";
+			this.lnkOpenWebsite.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkOpenWebsite_LinkClicked);
 			// 
 			// Form1
 			// 
@@ -563,7 +563,7 @@ namespace World_Cup
 			this.BackColor = System.Drawing.Color.AliceBlue;
 			this.ClientSize = new System.Drawing.Size(648, 534);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
-																		  this.linkLabel1,
+																		  this.lnkOpenWebsite,
 																		  this.groupBox1,
 																		  this.grpLog,
 																		  this.lnkOpenSales,
@@ -881,7 +881,7 @@ namespace World_Cup
 			}
 		}
 
-		private void timer1_Tick(object sender, System.EventArgs e)
+		private void tmrUpdate_Tick(object sender, System.EventArgs e)
 		{
 			string[] available;
 			System.DateTime currentDate;
@@ -901,7 +901,7 @@ namespace World_Cup
 
 			// The timer is paused while the page is fetched and parsed, so that a slow fetch
 			// cannot cause a re-entrant tick. It is re-enabled at the end on every path.
-			timer1.Enabled=false;
+			tmrUpdate.Enabled=false;
 			lblAction.Text = "Searching for available tickets...";
 			lblAction.Refresh();
 
@@ -942,7 +942,7 @@ namespace World_Cup
 			
 			lblTimeouts.Text=timeouts.ToString();
 			
-			timer1.Enabled=true;
+			tmrUpdate.Enabled=true;
 		}
 
 		private void resetTimers()
@@ -968,9 +968,9 @@ namespace World_Cup
 			}
 			else
 			{
-				if (timer1.Enabled == true)
+				if (tmrUpdate.Enabled == true)
 				{
-					timer1.Enabled = false;
+					tmrUpdate.Enabled = false;
 					btnMonitor.Text = "Start Monitoring";
 					lblMonitoring.Text = "Off";
 					lblMonitoring.ForeColor=Color.Red;
@@ -985,7 +985,7 @@ namespace World_Cup
 					timeouts=0;
 					curPage.ZeroUpdates();
 
-					timer1.Enabled = true;
+					tmrUpdate.Enabled = true;
 					btnMonitor.Text ="Stop Monitoring";
 					lblMonitoring.Text = "On";
 					lblMonitoring.ForeColor=Color.Green;
@@ -994,7 +994,7 @@ namespace World_Cup
 					lblStartedMonitoring.Text = startedMonitoring.ToString();
 				
 					// The first check runs at once instead of waiting a full interval.
-					timer1_Tick(sender, e);
+					tmrUpdate_Tick(sender, e);
 				}
 			}
 		}
@@ -1042,7 +1042,7 @@ namespace World_Cup
 				t = t%60;
 				lblUpdateInterval.Text = m.ToString() + "m "+ t.ToString() + "s";
 			}
-			timer1.Interval = settings.UpdateInterval;
+			tmrUpdate.Interval = settings.UpdateInterval;
 			// These intervals override the designer values. The trigger ticks each second and the
 			// sound repeats every 10 seconds while enabled.
 			tmrTrigger.Interval = 1000;
@@ -1198,7 +1198,7 @@ namespace World_Cup
 			this.Enabled=false;
 		}
 
-		private void menuItem1_Click(object sender, System.EventArgs e)
+		private void iconmenuExit_Click(object sender, System.EventArgs e)
 		{
 			Application.Exit();
 		}
@@ -1273,7 +1273,7 @@ namespace World_Cup
 			this.menuRegister_Click(sender, e);
 		}
 
-		private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void lnkOpenWebsite_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			this.openBrowser("http://www.melvevia.co.uk");
 		}

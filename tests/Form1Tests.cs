@@ -103,7 +103,7 @@ namespace World_Cup.Tests
 		public void LinksOpenTheSalesPageAndTheAuthorsSiteInTheBrowser()
 		{
 			Click(form, "lnkOpenSales_LinkClicked");
-			Click(form, "linkLabel1_LinkClicked");
+			Click(form, "lnkOpenWebsite_LinkClicked");
 
 			Assert.Equal("Browser: " + new Uri(page).AbsoluteUri + Environment.NewLine + "Browser: http://www.melvevia.co.uk" + Environment.NewLine, output.ToString());
 		}
@@ -129,15 +129,15 @@ namespace World_Cup.Tests
 			Click(form, "btnMonitor_Click");
 			Click(form, "btnMonitor_Click");
 			Assert.Equal("On", Get<Label>(form, "lblMonitoring").Text);
-			Assert.True(Get<System.Windows.Forms.Timer>(form, "timer1").Enabled);
+			Assert.True(Get<System.Windows.Forms.Timer>(form, "tmrUpdate").Enabled);
 
 			WritePage("Germany - Costa Rica", "no", "Italy - Ghana", "yes");
-			Click(form, "timer1_Tick");
+			Click(form, "tmrUpdate_Tick");
 
 			Assert.Equal("Italy - Ghana: Yes", Row(1));
 			Assert.Equal(2, Get<PageSource>(form, "curPage").NumberOfUpdates());
 			Click(form, "btnMonitor_Click");
-			Assert.False(Get<System.Windows.Forms.Timer>(form, "timer1").Enabled);
+			Assert.False(Get<System.Windows.Forms.Timer>(form, "tmrUpdate").Enabled);
 			Assert.Equal("Start Monitoring", Get<Button>(form, "btnMonitor").Text);
 		}
 
@@ -152,7 +152,7 @@ namespace World_Cup.Tests
 			Assert.False(Get<System.Windows.Forms.Timer>(form, "tmrTrigger").Enabled);
 
 			WritePage("Germany - Costa Rica", "no", "Italy - Ghana", "yes");
-			Click(form, "timer1_Tick");
+			Click(form, "tmrUpdate_Tick");
 			Assert.True(Get<System.Windows.Forms.Timer>(form, "tmrTrigger").Enabled);
 			Click(form, "tmrTrigger_Tick");
 
@@ -163,7 +163,7 @@ namespace World_Cup.Tests
 			Assert.True(Get<System.Windows.Forms.Timer>(form, "tmrIcon").Enabled);
 
 			WritePage("Germany - Costa Rica", "no", "Italy - Ghana", "no");
-			Click(form, "timer1_Tick");
+			Click(form, "tmrUpdate_Tick");
 
 			Assert.False(popup.Visible);
 			Assert.False(Get<System.Windows.Forms.Timer>(form, "tmrSound").Enabled);
@@ -187,7 +187,7 @@ namespace World_Cup.Tests
 			Click(form, "btnMonitor_Click");
 			Click(form, "btnMonitor_Click");
 			Get<programSettings>(form, "settings").PageAddress = new Uri(page + ".missing").AbsoluteUri;
-			Click(form, "timer1_Tick");
+			Click(form, "tmrUpdate_Tick");
 
 			Assert.Equal("1", Get<Label>(form, "lblTimeouts").Text);
 			Assert.Equal("Problem connecting to website", Get<Label>(form, "lblAction").Text);
@@ -296,13 +296,13 @@ namespace World_Cup.Tests
 
 			Assert.True(form.Enabled);
 			Assert.Equal("30s", Get<Label>(form, "lblUpdateInterval").Text);
-			Assert.Equal(30000, Get<System.Windows.Forms.Timer>(form, "timer1").Interval);
+			Assert.Equal(30000, Get<System.Windows.Forms.Timer>(form, "tmrUpdate").Interval);
 
 			Click(form, "menuOptions_Click");
 			Assert.Equal(30, Get<NumericUpDown>(options, "nudInterval").Value);
 			Get<NumericUpDown>(options, "nudInterval").Value = 45;
 			Get<Button>(options, "btnCancel").PerformClick();
-			Assert.Equal(30000, Get<System.Windows.Forms.Timer>(form, "timer1").Interval);
+			Assert.Equal(30000, Get<System.Windows.Forms.Timer>(form, "tmrUpdate").Interval);
 		}
 	}
 }
