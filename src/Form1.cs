@@ -1076,8 +1076,7 @@ namespace World_Cup
 			object dummy = null;
 			// This opens a new Internet Explorer window through COM. The unused Navigate arguments
 			// are passed as null references.
-			InternetExplorer myIE = new InternetExplorerClass();
-			IWebBrowserApp internetExplorer = myIE;
+			InternetExplorer internetExplorer = new InternetExplorerClass();
 			internetExplorer.Visible = true;
 			internetExplorer.Navigate(url,
 						ref dummy, ref dummy, ref dummy,

@@ -4,14 +4,10 @@ namespace SHDocVw
 {
 	using System;
 
-	public interface IWebBrowserApp
+	public interface InternetExplorer
 	{
 		bool Visible { get; set; }
 		void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers);
-	}
-
-	public interface InternetExplorer : IWebBrowserApp
-	{
 	}
 
 	public class InternetExplorerClass : InternetExplorer
