@@ -696,7 +696,7 @@ namespace World_Cup
 			int status;
 			int pos_full;
 			int pos_start;
-			int pos_alt;
+			int pos_dot;
 			int j = 0;
 			int line_count;
 			System.Collections.ArrayList lst = new ArrayList();
@@ -742,11 +742,11 @@ namespace World_Cup
 
 							if (pos_start != -1)
 							{
-								pos_alt = sline.IndexOf(".", pos_start);
+								pos_dot = sline.IndexOf(".", pos_start);
 								// The image name sits between the search prefix and the next dot.
 								// For example, "img/partner/wme/tickets_no.gif" gives
 								// "tickets_no", which leaves av at "No".
-								sFound = sline.Substring(pos_start + sSearch.Length, pos_alt - (pos_start + sSearch.Length));
+								sFound = sline.Substring(pos_start + sSearch.Length, pos_dot - (pos_start + sSearch.Length));
 
 								switch (sFound) 
 								{
