@@ -707,7 +707,7 @@ namespace World_Cup
 			string sFound = "";
 			Queue av_list = new Queue();
 			string av="No";
-			int actual_counter=0;
+			int refresh_counter=0;
 
 			status = curPage.FetchPage(settings.PageAddress);
 			timeouts+=status;
@@ -776,15 +776,15 @@ namespace World_Cup
 					
 					// The progress bar is refreshed only every 31st line, so that redrawing does
 					// not slow parsing of a long page.
-					if (actual_counter==30)
+					if (refresh_counter==30)
 					{
 						pbUpdate.Value = curPage.percentComplete();
 						pbUpdate.Refresh();
-						actual_counter=0;
+						refresh_counter=0;
 					}
 					else
 					{
-						actual_counter++;
+						refresh_counter++;
 					}
 				}
 			} 
@@ -811,7 +811,7 @@ namespace World_Cup
 			string sline = "";
 			Queue m_list = new Queue();
 			string sSearch = "<td rowspan=\"2\" class=\"t0b1l1r1\">";
-			int actual_counter=0;
+			int refresh_counter=0;
 
 			int retVal = curPage.FetchPage(settings.PageAddress);
 			timeouts+=retVal;
@@ -832,15 +832,15 @@ namespace World_Cup
 						m_list.Enqueue(sline.Substring(i+sSearch.Length, j-(i+sSearch.Length)));
 					}
 					sline = curPage.GetLine();
-					if (actual_counter==30)
+					if (refresh_counter==30)
 					{
 						pbUpdate.Value = curPage.percentComplete();
 						pbUpdate.Refresh();
-						actual_counter=0;
+						refresh_counter=0;
 					}
 					else
 					{
-						actual_counter++;
+						refresh_counter++;
 					}
 				}
 			} 
