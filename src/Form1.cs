@@ -884,7 +884,6 @@ namespace World_Cup
 		private void tmrUpdate_Tick(object sender, System.EventArgs e)
 		{
 			string[] available;
-			System.DateTime currentDate;
 			System.TimeSpan timeMonitored;
 
 			//Stores alert preferences
@@ -892,8 +891,7 @@ namespace World_Cup
 			
 			//Updates monitoring stats
 			lblAlertsSet.Text=matchList.NumberOfAlerts().ToString();
-			currentDate = System.DateTime.Now;
-			timeMonitored = currentDate.Subtract(startedMonitoring);
+			timeMonitored = System.DateTime.Now.Subtract(startedMonitoring);
 			lblTimeMonitoring.Text=(timeMonitored.Days.ToString() + "d " + timeMonitored.Hours.ToString()+ "h " + timeMonitored.Minutes.ToString() + "m " + timeMonitored.Seconds.ToString()+"s");
 			lblUpdates.Text=curPage.NumberOfUpdates().ToString();
 			gpStatus.Refresh();
@@ -1132,9 +1130,8 @@ namespace World_Cup
 		private void storeAlerts()
 		{
 			System.Collections.ArrayList alertlist = new ArrayList();
-			ListView.CheckedListViewItemCollection checkedItems = lvMatches.CheckedItems;
 
-			foreach (ListViewItem each_item in checkedItems)
+			foreach (ListViewItem each_item in lvMatches.CheckedItems)
 			{
 				// Alerts are recorded by row index, which matches the match index only while rows
 				// are shown in match-list order, as displayMatches builds them.
